@@ -1,0 +1,7 @@
+namespace InventoryLib.Common
+{
+    public enum EventLogTypeEnum
+    {
+        MicrosoftWindowsDiagnosticsPerformanceOperational = 0,
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using System.Diagnostics.Eventing.Reader;
+
+namespace InventoryLib.Local.Events
+{
+    internal interface IEventReader
+    {
+        List<Dictionary<string, object>> ReadEventLog(Common.EventLogTypeEnum t);
+    }
+}
+
+namespace InventoryLib.Local.Events
+{
+    internal class EventReader : IEventReader
+    {
+        public List<Dictionary<string, object>> ReadEventLog(Common.EventLogTypeEnum t)
+        {
+            switch (t)
+            {
+                case Common.EventLogTypeEnum.BootTime:
+                    return ReadOperationalLog();
+                default:
+                    throw new NotImplementedException();
+            }
+        }
+
+        List<Dictionary<string, object>> ReadOperationalLog()
+        {
+            var results = new List<Dictionary<string, object>>();
+            var query = "<QueryList>" +
+        "<Query Id='0' Path='Microsoft-Windows-Diagnostics-Performance/Operational'>" +
+        "<Select Path='Microsoft-Windows-Diagnostics-Performance/Operational'>*[System[(EventID=100) and TimeCreated[timediff(@SystemTime) &lt;= 7776000000]]]</Select>" +
+        "</Query></QueryList>";
+            var properties = new List<string>()
+            {
+              "Event/EventData/Data[@Name='BootTime']"
+            };
+
+            var selector = new EventLogPropertySelector(properties);
+            var eventsQuery = new EventLogQuery("System",
+                PathType.LogName, query);
+            var logReader = new EventLogReader(eventsQuery);
+            EventRecord eventInstance = logReader.ReadEvent();
+
+            while (eventInstance != null)
+            {
+                IList<object> p_val = ((EventLogRecord)eventInstance).GetPropertyValues(selector);
+                results.Add(new Dictionary<string, object> {
+                    { "TimeCreated", eventInstance.TimeCreated },
+                    {"BootTime", p_val[0] }
+                });
+
+                eventInstance = logReader.ReadEvent();
+            }
+
+            return results;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Threading.Tasks;
+using InventoryLib.Primitives;
+
+namespace InventoryLib.Common
+{
+    internal interface IHwInventory
+    {
+        Task<InventoryHardware> CollectInventoryAsync();
+    }
+}

@@ -1,0 +1,41 @@
+namespace InventoryLib
+{
+    using System.Collections.Generic;
+    using System.Management;
+    using System.Threading;
+    using System.Threading.Tasks;
+
+    /// <summary>
+    /// IWMICall implementation based on legacy WMI calls
+    /// </summary>
+    internal class WMICallLegacy : IWMICall
+    {
+        public List<Dictionary<string, object>> Call(string WQL, string Namespace = null)
+        {
+            List<Dictionary<string, object>> returned = new();
+            ManagementObjectSearcher searcher = new(WQL);
+            var Objects = searcher.Get();
+            foreach (ManagementObject obj in Objects)
+            {
+                if (!(obj.Properties.Count > 0))
+                {
+                    return null;
+                }
+
+                Dictionary<string, object> values = new();
+                foreach (PropertyData item in obj.Properties)
+                {
+                    values[item.Name.ToString()] = item.Value;
+                }
+                returned.Add(values);
+            }
+            return returned;
+        }
+
+        public async Task<List<Dictionary<string, object>>> CallAsync(string WQL, CancellationToken token, string Namespace = null)
+        {
+            token.ThrowIfCancellationRequested();
+            return await Task.Run(() => Call(WQL, Namespace));
+        }
+    }
+}
