@@ -5,21 +5,13 @@ using System.Diagnostics.Eventing.Reader;
 
 namespace InventoryLib.Local.Events
 {
-    internal interface IEventReader
-    {
-        List<Dictionary<string, object>> ReadEventLog(Common.EventLogTypeEnum t);
-    }
-}
-
-namespace InventoryLib.Local.Events
-{
     internal class EventReader : IEventReader
     {
         public List<Dictionary<string, object>> ReadEventLog(Common.EventLogTypeEnum t)
         {
             switch (t)
             {
-                case Common.EventLogTypeEnum.BootTime:
+                case Common.EventLogTypeEnum.MicrosoftWindowsDiagnosticsPerformanceOperational:
                     return ReadOperationalLog();
                 default:
                     throw new NotImplementedException();

@@ -4,15 +4,6 @@ using Microsoft.Win32;
 
 namespace InventoryLib.Local.Reg
 {
-    internal interface IRegCall
-    {
-        Dictionary<string, object> GetSubKey(string subKey, bool shallow);
-        System.Threading.Tasks.Task<Dictionary<string, object>> GetValuesAsync(string subKey, System.Threading.CancellationToken token, bool shallow = false);
-    }
-}
-
-namespace InventoryLib.Local.Reg
-{
     internal class RegCall : IRegCall
     {
         private readonly RegistryKey key = null;
