@@ -1,0 +1,90 @@
+// Stands in for the Windows registry (Microsoft.Win32) on machines without it:
+// keys and values are read from the machine that WindowsStandIn.StandInMachine reads, and cannot be written.
+namespace Microsoft.Win32
+{
+    using Newtonsoft.Json.Linq;
+    using System;
+    using System.Linq;
+    using WindowsStandIn;
+
+    public enum RegistryHive
+    {
+        LocalMachine,
+        Users,
+    }
+
+    public enum RegistryView
+    {
+        Default,
+        Registry64,
+    }
+
+    public static class Registry
+    {
+        public static readonly RegistryKey Users = RegistryKey.OpenBaseKey(RegistryHive.Users, RegistryView.Default);
+    }
+
+    public class RegistryKey
+    {
+        private readonly string[] path;
+
+        private RegistryKey(string[] path)
+        {
+            this.path = path;
+        }
+
+        /// <summary>
+        /// A 64-bit machine: the Default and the 64-bit view are the same keys.
+        /// </summary>
+        public static RegistryKey OpenBaseKey(RegistryHive hKey, RegistryView view)
+        {
+            return new RegistryKey(new[] { hKey == RegistryHive.LocalMachine ? "HKEY_LOCAL_MACHINE" : "HKEY_USERS" });
+        }
+
+        public RegistryKey OpenSubKey(string name)
+        {
+            return OpenSubKey(name, false);
+        }
+
+        public RegistryKey OpenSubKey(string name, bool writable)
+        {
+            var subKey = new RegistryKey(path.Concat(name.Split('\\', StringSplitOptions.RemoveEmptyEntries)).ToArray());
+            return subKey.Node() is null ? null : subKey;
+        }
+
+        public string[] GetValueNames()
+        {
+            return Node().Properties().Where(p => p.Value.Type != JTokenType.Object).Select(p => p.Name).ToArray();
+        }
+
+        public string[] GetSubKeyNames()
+        {
+            return Node().Properties().Where(p => p.Value.Type == JTokenType.Object).Select(p => p.Name).ToArray();
+        }
+
+        /// <summary>
+        /// A string is a REG_SZ, an integer a REG_DWORD, an array of strings a REG_MULTI_SZ; null where there is no such value.
+        /// </summary>
+        public object GetValue(string name)
+        {
+            var value = StandInMachine.Child(Node(), name);
+            return value?.Type switch
+            {
+                null or JTokenType.Object => null,
+                JTokenType.Integer => (int)value,
+                JTokenType.Array => value.ToObject<string[]>(),
+                _ => (string)value,
+            };
+        }
+
+        private JObject Node()
+        {
+            JToken node = StandInMachine.Load()["Registry"];
+            foreach (var name in path)
+            {
+                node = StandInMachine.Child(node, name);
+            }
+            return node as JObject;
+        }
+    }
+}
