@@ -26,11 +26,13 @@ namespace Microsoft.Win32
 
     public class RegistryKey
     {
-        private readonly string[] path;
+        private readonly string hive;
+        private readonly JObject node;
 
-        private RegistryKey(string[] path)
+        private RegistryKey(string hive, JObject node)
         {
-            this.path = path;
+            this.hive = hive;
+            this.node = node;
         }
 
         /// <summary>
@@ -38,7 +40,7 @@ namespace Microsoft.Win32
         /// </summary>
         public static RegistryKey OpenBaseKey(RegistryHive hKey, RegistryView view)
         {
-            return new RegistryKey(new[] { hKey == RegistryHive.LocalMachine ? "HKEY_LOCAL_MACHINE" : "HKEY_USERS" });
+            return new RegistryKey(hKey == RegistryHive.LocalMachine ? "HKEY_LOCAL_MACHINE" : "HKEY_USERS", null);
         }
 
         public RegistryKey OpenSubKey(string name)
@@ -48,8 +50,12 @@ namespace Microsoft.Win32
 
         public RegistryKey OpenSubKey(string name, bool writable)
         {
-            var subKey = new RegistryKey(path.Concat(name.Split('\\', StringSplitOptions.RemoveEmptyEntries)).ToArray());
-            return subKey.Node() is null ? null : subKey;
+            JToken subKey = Node();
+            foreach (var part in name.Split('\\', StringSplitOptions.RemoveEmptyEntries))
+            {
+                subKey = StandInMachine.Child(subKey, part);
+            }
+            return subKey is JObject found ? new RegistryKey(hive, found) : null;
         }
 
         public string[] GetValueNames()
@@ -77,14 +83,12 @@ namespace Microsoft.Win32
             };
         }
 
+        /// <summary>
+        /// An opened key keeps the node it was opened on; a base key reads the machine at each call.
+        /// </summary>
         private JObject Node()
         {
-            JToken node = StandInMachine.Load()["Registry"];
-            foreach (var name in path)
-            {
-                node = StandInMachine.Child(node, name);
-            }
-            return node as JObject;
+            return node ?? StandInMachine.Child(StandInMachine.Load()["Registry"], hive) as JObject;
         }
     }
 }
