@@ -26,12 +26,10 @@ namespace Microsoft.Win32
 
     public class RegistryKey
     {
-        private readonly string hive;
         private readonly JObject node;
 
-        private RegistryKey(string hive, JObject node)
+        private RegistryKey(JObject node)
         {
-            this.hive = hive;
             this.node = node;
         }
 
@@ -40,7 +38,8 @@ namespace Microsoft.Win32
         /// </summary>
         public static RegistryKey OpenBaseKey(RegistryHive hKey, RegistryView view)
         {
-            return new RegistryKey(hKey == RegistryHive.LocalMachine ? "HKEY_LOCAL_MACHINE" : "HKEY_USERS", null);
+            var hive = hKey == RegistryHive.LocalMachine ? "HKEY_LOCAL_MACHINE" : "HKEY_USERS";
+            return new RegistryKey(StandInMachine.Child(StandInMachine.Load()["Registry"], hive) as JObject);
         }
 
         public RegistryKey OpenSubKey(string name)
@@ -50,22 +49,22 @@ namespace Microsoft.Win32
 
         public RegistryKey OpenSubKey(string name, bool writable)
         {
-            JToken subKey = Node();
+            JToken subKey = node;
             foreach (var part in name.Split('\\', StringSplitOptions.RemoveEmptyEntries))
             {
                 subKey = StandInMachine.Child(subKey, part);
             }
-            return subKey is JObject found ? new RegistryKey(hive, found) : null;
+            return subKey is JObject found ? new RegistryKey(found) : null;
         }
 
         public string[] GetValueNames()
         {
-            return Node().Properties().Where(p => p.Value.Type != JTokenType.Object).Select(p => p.Name).ToArray();
+            return node.Properties().Where(p => p.Value.Type != JTokenType.Object).Select(p => p.Name).ToArray();
         }
 
         public string[] GetSubKeyNames()
         {
-            return Node().Properties().Where(p => p.Value.Type == JTokenType.Object).Select(p => p.Name).ToArray();
+            return node.Properties().Where(p => p.Value.Type == JTokenType.Object).Select(p => p.Name).ToArray();
         }
 
         /// <summary>
@@ -73,7 +72,7 @@ namespace Microsoft.Win32
         /// </summary>
         public object GetValue(string name)
         {
-            var value = StandInMachine.Child(Node(), name);
+            var value = StandInMachine.Child(node, name);
             return value?.Type switch
             {
                 null or JTokenType.Object => null,
@@ -81,14 +80,6 @@ namespace Microsoft.Win32
                 JTokenType.Array => value.ToObject<string[]>(),
                 _ => (string)value,
             };
-        }
-
-        /// <summary>
-        /// An opened key keeps the node it was opened on; a base key reads the machine at each call.
-        /// </summary>
-        private JObject Node()
-        {
-            return node ?? StandInMachine.Child(StandInMachine.Load()["Registry"], hive) as JObject;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace WindowsStandIn
 
     internal static class StandInMachine
     {
-        public static JObject Load()
+        private static readonly Lazy<JObject> Machine = new(() =>
         {
             var path = Environment.GetEnvironmentVariable("STANDIN_MACHINE");
             if (string.IsNullOrEmpty(path))
@@ -22,6 +22,14 @@ namespace WindowsStandIn
             }
             using var reader = new JsonTextReader(File.OpenText(path)) { DateParseHandling = DateParseHandling.None };
             return JObject.Load(reader);
+        });
+
+        /// <summary>
+        /// The machine file, read at the first call; it is only read, never changed, afterwards.
+        /// </summary>
+        public static JObject Load()
+        {
+            return Machine.Value;
         }
 
         /// <summary>
