@@ -2,11 +2,12 @@
 // queries are answered from the machine that WindowsStandIn.StandInMachine reads.
 namespace Microsoft.Management.Infrastructure
 {
+    using System;
     using System.Collections.Generic;
     using System.Linq;
     using WindowsStandIn;
 
-    public class CimSession
+    public class CimSession : IDisposable
     {
         public static CimSession Create(string computerName)
         {
@@ -16,6 +17,11 @@ namespace Microsoft.Management.Infrastructure
         public IEnumerable<CimInstance> QueryInstances(string namespaceName, string queryDialect, string queryExpression)
         {
             return StandInMachine.Query(namespaceName, queryExpression, false).Select(i => new CimInstance(i)).ToList();
+        }
+
+        // The stand-in's session holds no handle: nothing to release.
+        public void Dispose()
+        {
         }
     }
 
@@ -55,9 +61,21 @@ namespace System.Management
             this.queryString = queryString;
         }
 
-        public IEnumerable<ManagementObject> Get()
+        public ManagementObjectCollection Get()
         {
-            return StandInMachine.Query(scope, queryString, true).Select(i => new ManagementObject(i)).ToList();
+            return new ManagementObjectCollection(StandInMachine.Query(scope, queryString, true).Select(i => new ManagementObject(i)));
+        }
+    }
+
+    // The stand-in's query result holds no enumerator handle: nothing to release.
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
+    {
+        internal ManagementObjectCollection(IEnumerable<ManagementObject> objects) : base(objects)
+        {
+        }
+
+        public void Dispose()
+        {
         }
     }
 

@@ -14,7 +14,7 @@ namespace InventoryLib
         {
             List<Dictionary<string, object>> returned = new();
             ManagementObjectSearcher searcher = new(Namespace ?? @"root\cimv2", WQL);
-            var Objects = searcher.Get();
+            using var Objects = searcher.Get();
             foreach (ManagementObject obj in Objects)
             {
                 if (!(obj.Properties.Count > 0))

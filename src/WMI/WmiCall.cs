@@ -27,7 +27,7 @@ namespace InventoryLib
         {
             Namespace ??= DefaultNamespace;
             List<Dictionary<string, object>> returned = new();
-            var session = CimSession.Create(null);
+            using var session = CimSession.Create(null);
             var instances = session.QueryInstances(Namespace, "WQL", WQL);
             foreach (var instance in instances)
             {
