@@ -25,7 +25,7 @@ namespace Microsoft.Management.Infrastructure
         }
     }
 
-    public class CimInstance
+    public class CimInstance : IDisposable
     {
         internal CimInstance(Dictionary<string, object> values)
         {
@@ -33,6 +33,11 @@ namespace Microsoft.Management.Infrastructure
         }
 
         public IReadOnlyList<CimProperty> CimInstanceProperties { get; }
+
+        // The stand-in's instance holds no handle: nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
     public class CimProperty
@@ -79,7 +84,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         internal ManagementObject(Dictionary<string, object> values)
         {
@@ -87,6 +92,11 @@ namespace System.Management
         }
 
         public IReadOnlyList<PropertyData> Properties { get; }
+
+        // The stand-in's object holds no handle: nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
     public class PropertyData

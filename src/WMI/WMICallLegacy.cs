@@ -17,17 +17,20 @@ namespace InventoryLib
             using var Objects = searcher.Get();
             foreach (ManagementObject obj in Objects)
             {
-                if (!(obj.Properties.Count > 0))
+                using (obj)
                 {
-                    return null;
-                }
+                    if (!(obj.Properties.Count > 0))
+                    {
+                        return null;
+                    }
 
-                Dictionary<string, object> values = new();
-                foreach (PropertyData item in obj.Properties)
-                {
-                    values[item.Name.ToString()] = item.Value;
+                    Dictionary<string, object> values = new();
+                    foreach (PropertyData item in obj.Properties)
+                    {
+                        values[item.Name.ToString()] = item.Value;
+                    }
+                    returned.Add(values);
                 }
-                returned.Add(values);
             }
             return returned;
         }

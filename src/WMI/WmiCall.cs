@@ -31,7 +31,10 @@ namespace InventoryLib
             var instances = session.QueryInstances(Namespace, "WQL", WQL);
             foreach (var instance in instances)
             {
-                returned.Add(ConvertInstanceData(instance));
+                using (instance)
+                {
+                    returned.Add(ConvertInstanceData(instance));
+                }
             }
             if (returned.Count < 1)
             {
