@@ -19,11 +19,6 @@ namespace Microsoft.Win32
         Registry64,
     }
 
-    public static class Registry
-    {
-        public static readonly RegistryKey Users = RegistryKey.OpenBaseKey(RegistryHive.Users, RegistryView.Default);
-    }
-
     public class RegistryKey
     {
         private readonly JObject node;

@@ -27,7 +27,7 @@ namespace InventoryLib
                     Dictionary<string, object> values = new();
                     foreach (PropertyData item in obj.Properties)
                     {
-                        values[item.Name.ToString()] = item.Value;
+                        values[item.Name] = item.Value;
                     }
                     returned.Add(values);
                 }

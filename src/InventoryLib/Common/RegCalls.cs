@@ -16,9 +16,8 @@ namespace InventoryLib.Local.Reg
         {
             foreach (var subkeyname in SubKey.GetSubKeyNames())
             {
-                return_string = (string)return_string + subkeyname + "\n";
-                RegistryKey SubSub = Microsoft.Win32.Registry.Users;
-                SubSub = SubKey.OpenSubKey(subkeyname, true);
+                return_string = return_string + subkeyname + "\n";
+                RegistryKey SubSub = SubKey.OpenSubKey(subkeyname, true);
                 GetSubKeys(SubSub, return_string);
             }
             return return_string;
