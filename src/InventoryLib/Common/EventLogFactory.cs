@@ -45,23 +45,23 @@ namespace InventoryLib.Common
 
         public async System.Threading.Tasks.Task DoHWCollectionAsync()
         {
-            var gcst = GetComputerSystemAsync();
-            var gbt = GetBIOSAsync();
-            var gpt = GetProcessorAsync();
-            var gldt = GetLogicalDiskAsync();
-            var gtt = GetTpmAsync();
-            var gpm = GetPhysicalMemoryAsync();
-            var gse = GetSystemEnclosureAsync();
+            var computerSystemTask = GetComputerSystemAsync();
+            var biosTask = GetBIOSAsync();
+            var processorTask = GetProcessorAsync();
+            var logicalDiskTask = GetLogicalDiskAsync();
+            var tpmTask = GetTpmAsync();
+            var physicalMemoryTask = GetPhysicalMemoryAsync();
+            var systemEnclosureTask = GetSystemEnclosureAsync();
 
-            await System.Threading.Tasks.Task.WhenAll(gcst, gbt, gpt, gldt, gtt, gpm, gse);
+            await System.Threading.Tasks.Task.WhenAll(computerSystemTask, biosTask, processorTask, logicalDiskTask, tpmTask, physicalMemoryTask, systemEnclosureTask);
 
-            invHardware.ComputerSystem = gcst.Result;
-            invHardware.BIOS = gbt.Result;
-            invHardware.Processor = gpt.Result;
-            invHardware.LogicalDisk = gldt.Result;
-            invHardware.Tpm = gtt.Result;
-            invHardware.PhysicalMemory = gpm.Result;
-            invHardware.SystemEnclosure = gse.Result;
+            invHardware.ComputerSystem = computerSystemTask.Result;
+            invHardware.BIOS = biosTask.Result;
+            invHardware.Processor = processorTask.Result;
+            invHardware.LogicalDisk = logicalDiskTask.Result;
+            invHardware.Tpm = tpmTask.Result;
+            invHardware.PhysicalMemory = physicalMemoryTask.Result;
+            invHardware.SystemEnclosure = systemEnclosureTask.Result;
         }
 
         async System.Threading.Tasks.Task<System.Collections.Generic.List<Primitives.WMI.Win32_SystemEnclosure>> GetSystemEnclosureAsync()
@@ -71,9 +71,9 @@ namespace InventoryLib.Common
             try
             {
                 result = new System.Collections.Generic.List<Primitives.WMI.Win32_SystemEnclosure>();
-                var reValues = await _WMICall.CallAsync("SELECT * FROM Win32_SystemEnclosure", token, null);
+                var values = await _WMICall.CallAsync("SELECT * FROM Win32_SystemEnclosure", token, null);
 
-                foreach (var item in reValues)
+                foreach (var item in values)
                 {
                     result.Add(new Primitives.WMI.Win32_SystemEnclosure(item));
                 }
@@ -96,9 +96,9 @@ namespace InventoryLib.Common
             try
             {
                 result = new System.Collections.Generic.List<Primitives.WMI.Win32_PhysicalMemory>();
-                var reValues = await _WMICall.CallAsync("SELECT * FROM Win32_PhysicalMemory", token, null);
+                var values = await _WMICall.CallAsync("SELECT * FROM Win32_PhysicalMemory", token, null);
 
-                foreach (var item in reValues)
+                foreach (var item in values)
                 {
                     result.Add(new Primitives.WMI.Win32_PhysicalMemory(item));
                 }
@@ -121,9 +121,9 @@ namespace InventoryLib.Common
             try
             {
                 result = new System.Collections.Generic.List<Primitives.WMI.Win32_Tpm>();
-                var reValues = await _WMICall.CallAsync("SELECT * FROM Win32_Tpm", token, "root\\CIMV2\\Security\\MicrosoftTpm");
+                var values = await _WMICall.CallAsync("SELECT * FROM Win32_Tpm", token, "root\\CIMV2\\Security\\MicrosoftTpm");
 
-                foreach (var item in reValues)
+                foreach (var item in values)
                 {
                     result.Add(new Primitives.WMI.Win32_Tpm(item));
                 }
@@ -146,9 +146,9 @@ namespace InventoryLib.Common
             try
             {
                 result = new System.Collections.Generic.List<Primitives.WMI.Win32_LogicalDisk>();
-                var reValues = await _WMICall.CallAsync("SELECT * FROM Win32_LogicalDisk", token, null);
+                var values = await _WMICall.CallAsync("SELECT * FROM Win32_LogicalDisk", token, null);
 
-                foreach (var item in reValues)
+                foreach (var item in values)
                 {
                     result.Add(new Primitives.WMI.Win32_LogicalDisk(item));
                 }
@@ -171,9 +171,9 @@ namespace InventoryLib.Common
             try
             {
                 result = new System.Collections.Generic.List<Primitives.WMI.Win32_Processor>();
-                var reValues = await _WMICall.CallAsync("SELECT * FROM Win32_Processor", token, null);
+                var values = await _WMICall.CallAsync("SELECT * FROM Win32_Processor", token, null);
 
-                foreach (var item in reValues)
+                foreach (var item in values)
                 {
                     result.Add(new Primitives.WMI.Win32_Processor(item));
                 }
@@ -196,9 +196,9 @@ namespace InventoryLib.Common
             try
             {
                 result = new System.Collections.Generic.List<Primitives.WMI.Win32_BIOS>();
-                var reValues = await _WMICall.CallAsync("SELECT * FROM Win32_BIOS", token, null);
+                var values = await _WMICall.CallAsync("SELECT * FROM Win32_BIOS", token, null);
 
-                foreach (var item in reValues)
+                foreach (var item in values)
                 {
                     result.Add(new Primitives.WMI.Win32_BIOS(item));
                 }
@@ -221,9 +221,9 @@ namespace InventoryLib.Common
             try
             {
                 result = new System.Collections.Generic.List<Primitives.WMI.Win32_ComputerSystem>();
-                var reValues = await _WMICall.CallAsync("SELECT * FROM Win32_ComputerSystem", token, null);
+                var values = await _WMICall.CallAsync("SELECT * FROM Win32_ComputerSystem", token, null);
 
-                foreach (var item in reValues)
+                foreach (var item in values)
                 {
                     result.Add(new Primitives.WMI.Win32_ComputerSystem(item));
                 }

@@ -38,10 +38,10 @@ namespace InventoryLib.Local.Events
 
             while (eventInstance != null)
             {
-                IList<object> p_val = ((EventLogRecord)eventInstance).GetPropertyValues(selector);
+                IList<object> propertyValues = ((EventLogRecord)eventInstance).GetPropertyValues(selector);
                 results.Add(new Dictionary<string, object> {
                     { "TimeCreated", eventInstance.TimeCreated },
-                    {"BootTime", p_val[0] }
+                    {"BootTime", propertyValues[0] }
                 });
 
                 eventInstance = logReader.ReadEvent();

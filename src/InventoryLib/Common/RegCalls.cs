@@ -17,8 +17,8 @@ namespace InventoryLib.Local.Reg
             foreach (var subkeyname in SubKey.GetSubKeyNames())
             {
                 return_string = return_string + subkeyname + "\n";
-                RegistryKey SubSub = SubKey.OpenSubKey(subkeyname, true);
-                GetSubKeys(SubSub, return_string);
+                RegistryKey childKey = SubKey.OpenSubKey(subkeyname, true);
+                GetSubKeys(childKey, return_string);
             }
             return return_string;
         }

@@ -178,9 +178,9 @@ namespace InventoryLib.Common
             try
             {
                 result = new List<Win32_QuickFixEngineering>();
-                var pValues = await _WMICall.CallAsync("SELECT * FROM Win32_QuickFixEngineering", token);
+                var values = await _WMICall.CallAsync("SELECT * FROM Win32_QuickFixEngineering", token);
 
-                foreach(var item in pValues){
+                foreach(var item in values){
                     result.Add(new Win32_QuickFixEngineering(item));
                 }
             }
@@ -325,9 +325,9 @@ namespace InventoryLib.Common
             try
             {
                 result = new List<Win32_OperatingSystem>();
-                var pValues = await _WMICall.CallAsync("SELECT * FROM Win32_OperatingSystem", token);
+                var values = await _WMICall.CallAsync("SELECT * FROM Win32_OperatingSystem", token);
 
-                foreach (var item in pValues)
+                foreach (var item in values)
                 {
                     result.Add(new Win32_OperatingSystem(item));
                 }
@@ -350,9 +350,9 @@ namespace InventoryLib.Common
             try
             {
                 result = new List<Win32_Service>();
-                var pValues = await _WMICall.CallAsync("SELECT * FROM Win32_Service", token);
+                var values = await _WMICall.CallAsync("SELECT * FROM Win32_Service", token);
 
-                foreach (var item in pValues)
+                foreach (var item in values)
                 {
                     result.Add(new Win32_Service(item));
                 }
