@@ -24,7 +24,7 @@ namespace System.Diagnostics.Eventing.Reader
         internal string Query { get; }
     }
 
-    public class EventLogPropertySelector
+    public class EventLogPropertySelector : IDisposable
     {
         public EventLogPropertySelector(IEnumerable<string> propertyQueries)
         {
@@ -32,12 +32,17 @@ namespace System.Diagnostics.Eventing.Reader
         }
 
         internal List<string> PropertyQueries { get; }
+
+        // The stand-in's selector holds no handle: nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
     /// <summary>
     /// Reads the events of the channel that the query's Select Path names and of the EventID that it asks for, in file order.
     /// </summary>
-    public class EventLogReader
+    public class EventLogReader : IDisposable
     {
         private readonly Queue<JObject> events;
 
@@ -53,11 +58,21 @@ namespace System.Diagnostics.Eventing.Reader
         {
             return events.TryDequeue(out var e) ? new EventLogRecord(e) : null;
         }
+
+        // The stand-in's reader holds no handle: nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
-    public class EventRecord
+    public class EventRecord : IDisposable
     {
         public DateTime? TimeCreated { get; protected set; }
+
+        // The stand-in's record holds no handle: nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
     public class EventLogRecord : EventRecord

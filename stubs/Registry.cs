@@ -19,7 +19,7 @@ namespace Microsoft.Win32
         Registry64,
     }
 
-    public class RegistryKey
+    public class RegistryKey : IDisposable
     {
         private readonly JObject node;
 
@@ -75,6 +75,11 @@ namespace Microsoft.Win32
                 JTokenType.Array => value.ToObject<string[]>(),
                 _ => (string)value,
             };
+        }
+
+        // The stand-in's key holds no handle: nothing to release.
+        public void Dispose()
+        {
         }
     }
 }

@@ -30,19 +30,22 @@ namespace InventoryLib.Local.Events
               "Event/EventData/Data[@Name='BootTime']"
             };
 
-            var selector = new EventLogPropertySelector(properties);
+            using var selector = new EventLogPropertySelector(properties);
             var eventsQuery = new EventLogQuery("System",
                 PathType.LogName, query);
-            var logReader = new EventLogReader(eventsQuery);
+            using var logReader = new EventLogReader(eventsQuery);
             EventRecord eventInstance = logReader.ReadEvent();
 
             while (eventInstance != null)
             {
-                IList<object> propertyValues = ((EventLogRecord)eventInstance).GetPropertyValues(selector);
-                results.Add(new Dictionary<string, object> {
-                    { "TimeCreated", eventInstance.TimeCreated },
-                    {"BootTime", propertyValues[0] }
-                });
+                using (eventInstance)
+                {
+                    IList<object> propertyValues = ((EventLogRecord)eventInstance).GetPropertyValues(selector);
+                    results.Add(new Dictionary<string, object> {
+                        { "TimeCreated", eventInstance.TimeCreated },
+                        {"BootTime", propertyValues[0] }
+                    });
+                }
 
                 eventInstance = logReader.ReadEvent();
             }

@@ -17,8 +17,8 @@ namespace InventoryLib.Local.Reg
             foreach (var subkeyname in SubKey.GetSubKeyNames())
             {
                 return_string = return_string + subkeyname + "\n";
-                RegistryKey childKey = SubKey.OpenSubKey(subkeyname, true);
-                GetSubKeys(childKey, return_string);
+                using RegistryKey childKey = SubKey.OpenSubKey(subkeyname, true);
+                return_string = GetSubKeys(childKey, return_string);
             }
             return return_string;
         }
@@ -27,7 +27,7 @@ namespace InventoryLib.Local.Reg
         {
             Dictionary<string, object> result = new Dictionary<string, object>();
 
-            var s = key.OpenSubKey(subKey);
+            using var s = key.OpenSubKey(subKey);
 
             if (s == null) throw new KeyNotFoundException();
 

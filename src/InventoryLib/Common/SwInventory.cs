@@ -73,7 +73,7 @@ namespace InventoryLib.Common
             await Task.WhenAll(new Task[] 
                 {
                     osTask, servicesTask, logonUITask, uninstall64Task, uninstall32Task, uninstallUsersTask,
-                    mssqlTask, defenderTask, hotfixTask, osBuildTask,bootTask
+                    mssqlTask, defenderTask, hotfixTask, osBuildTask,bootTask, ieTask, edgeTask
                 });
 
             invSoftware.OperatingSystem = osTask.Result;
