@@ -55,7 +55,7 @@ namespace System.Management
     using System.Linq;
     using WindowsStandIn;
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string scope;
         private readonly string queryString;
@@ -69,6 +69,11 @@ namespace System.Management
         public ManagementObjectCollection Get()
         {
             return new ManagementObjectCollection(StandInMachine.Query(scope, queryString, true).Select(i => new ManagementObject(i)));
+        }
+
+        // The stand-in's searcher holds no handle: nothing to release.
+        public void Dispose()
+        {
         }
     }
 

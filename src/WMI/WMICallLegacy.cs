@@ -13,7 +13,7 @@ namespace InventoryLib
         public List<Dictionary<string, object>> Call(string WQL, string Namespace = null)
         {
             List<Dictionary<string, object>> returned = new();
-            ManagementObjectSearcher searcher = new(Namespace ?? @"root\cimv2", WQL);
+            using ManagementObjectSearcher searcher = new(Namespace ?? @"root\cimv2", WQL);
             using var Objects = searcher.Get();
             foreach (ManagementObject obj in Objects)
             {
